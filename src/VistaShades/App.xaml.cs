@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace VistaShades
+{
+	public partial class App : Application
+	{
+	}
+}
