@@ -14,13 +14,13 @@ namespace VistaShades
 			shade = new Shade();
 			shade.Show();
 			
-			this.slider1.Value = shade.ShadeOpacity;
+			this.sliderOpacity.Value = shade.ShadeOpacity;
 			
 			this.Closing += this.Settings_Closing;
-			this.slider1.ValueChanged += this.slider1_ValueChanged;
+			this.sliderOpacity.ValueChanged += this.sliderOpacity_ValueChanged;
 		}
 		
-		private void slider1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+		private void sliderOpacity_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
 		{
 			 shade.ShadeOpacity = (int) e.NewValue;
 		}
